@@ -66,10 +66,10 @@ namespace FriskaDama
         {
             NovaHraWindow novaHraWindow = new NovaHraWindow(HracModreFigurky, HracCerveneFigurky);
             novaHraWindow.ShowDialog();
-            HracCerveneFigurky = novaHraWindow.HracCerveneFigurky;
-            HracModreFigurky = novaHraWindow.HracModreFigurky;
             if (novaHraWindow.Nastaveno)
             {
+                HracCerveneFigurky = novaHraWindow.HracCerveneFigurky;
+                HracModreFigurky = novaHraWindow.HracModreFigurky;
                 novaHra = true;
             }
             if (novaHra)
@@ -148,7 +148,10 @@ namespace FriskaDama
                             {
                                 Hra.ZalohujStav();
                                 Tah tah = cerveneAi.Tah(hloubka);
-                                Hra.PresunFigurky(tah);
+                                if (tah != null)    //AI vrací null, nemá-li počítač žádný možný tah
+                                {
+                                    Hra.PresunFigurky(tah);
+                                }
                             }
 
                         }
