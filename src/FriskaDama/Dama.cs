@@ -4,7 +4,7 @@ namespace FriskaDama
 {
     class Dama : Figurka
     {
-        public Dama(bool bila, Souradnice souradnice) : base(bila, souradnice)
+        public Dama(bool modra, Souradnice souradnice) : base(modra, souradnice)
         {
             Hodnota = 10;
             if (Modra)
