@@ -15,28 +15,27 @@ namespace FriskaDama
         }
         public Tah Tah(int hloubka)
         {
-            Tah[] moznyeTahy = OhodnoceneMozneTahy(hloubka);
-            if (moznyeTahy.Length > 0)
+            Tah[] mozneTahy = OhodnoceneMozneTahy(hloubka);
+            if (mozneTahy.Length > 0)
             {
-                Tah[] nejlepsiTahy = TahySNejvetsiHodnotou(moznyeTahy);
+                Tah[] nejlepsiTahy = TahySNejvetsiHodnotou(mozneTahy);
                 int index = random.Next(nejlepsiTahy.Length);
-                Tah tah = nejlepsiTahy[index];
-                return tah;
+                return nejlepsiTahy[index];
             }
             else return null;
         }
         private Tah[] OhodnoceneMozneTahy(int hloubka)
         {
-            Tah[] svetleTahy = MozneTahy();
-            foreach (Tah tah in svetleTahy)
+            Tah[] mozneTahy = MozneTahy();
+            foreach (Tah tah in mozneTahy)
             {
                 if (hloubka > 0)
                 {
                     OhodnotUtok(tah);
                     OhodnotTah(tah);
                     Hra.PresunFigurkyVAl(tah);
-                    AI novaUI = new AI(!Modra);
-                    Tah noveTah = novaUI.Tah(hloubka - 1);
+                    AI novaAi = new AI(!Modra);
+                    Tah noveTah = novaAi.Tah(hloubka - 1);
                     if (noveTah != null)
                     {
                         tah.Hodnota -= noveTah.Hodnota;
@@ -50,7 +49,7 @@ namespace FriskaDama
                 }
             }
 
-            return svetleTahy;
+            return mozneTahy;
         }
         public int OhodnotUtok(Tah moznyTah)
         {
