@@ -436,7 +436,7 @@ namespace FriskaDama
         /// Přesune předanou figurku see šachovnici.
         /// </summary>
         /// <param name="tah">Informace o aktuálním a nakrocovaném pole daného pohybu.</param>
-        public static void PresunFigurkyVAl(Tah tah)
+        public static void PresunFigurkyVAI(Tah tah)
         {
             if (tah.AktualniPolicko.Figurka is Kamen)
             {

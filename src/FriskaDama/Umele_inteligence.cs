@@ -33,7 +33,7 @@ namespace FriskaDama
                 {
                     OhodnotUtok(tah);
                     OhodnotTah(tah);
-                    Hra.PresunFigurkyVAl(tah);
+                    Hra.PresunFigurkyVAI(tah);
                     AI novaAi = new AI(!Modra);
                     Tah noveTah = novaAi.Tah(hloubka - 1);
                     if (noveTah != null)
