@@ -175,119 +175,119 @@ namespace FriskaDama
             {
                 int i = 0;
                 //vodorovně doleva
-                for (int i2 = Souradnice.Sloupec - 2; i2 >= 0; i2 -= 2)
+                for (int sloupec = Souradnice.Sloupec - 2; sloupec >= 0; sloupec -= 2)
                 {
-                    if (i2 - 2 >= 0 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek, i2].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, i2 - 2].Figurka == null)
+                    if (sloupec - 2 >= 0 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec - 2].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec]));
                     }
-                    else if (i2 - 2 >= 0 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek, i2].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, i2 - 2].Figurka == null)
+                    else if (sloupec - 2 >= 0 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec - 2].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec]));
                     }
-                    else if (Hra.PolickaHraciDesky[Souradnice.Radek, i2].Figurka != null) break;
+                    else if (Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null) break;
                 }
 
                 //vodorovně doprava
-                for (int i2 = Souradnice.Sloupec + 2; i2 <= 9; i2 += 2)
+                for (int sloupec = Souradnice.Sloupec + 2; sloupec <= 9; sloupec += 2)
                 {
-                    if (i2 + 2 <= 9 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek, i2].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, i2 + 2].Figurka == null)
+                    if (sloupec + 2 <= 9 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec + 2].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec]));
                     }
-                    else if (i2 + 2 <= 9 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek, i2].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, i2 + 2].Figurka == null)
+                    else if (sloupec + 2 <= 9 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec + 2].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec]));
                     }
-                    else if (Hra.PolickaHraciDesky[Souradnice.Radek, i2].Figurka != null) break;
+                    else if (Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null) break;
                 }
 
                 //svisle nahoru
-                for (int i2 = Souradnice.Radek - 2; i2 >= 0; i2 -= 2)
+                for (int radek = Souradnice.Radek - 2; radek >= 0; radek -= 2)
                 {
-                    if (i2 - 2 >= 0 && Modra && Hra.PolickaHraciDesky[i2, Souradnice.Sloupec].Figurka != null && !Hra.PolickaHraciDesky[i2, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[i2 - 2, Souradnice.Sloupec].Figurka == null)
+                    if (radek - 2 >= 0 && Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && !Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek - 2, Souradnice.Sloupec].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[i2, Souradnice.Sloupec]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek, Souradnice.Sloupec]));
                     }
-                    else if (i2 - 2 >= 0 && !Modra && Hra.PolickaHraciDesky[i2, Souradnice.Sloupec].Figurka != null && Hra.PolickaHraciDesky[i2, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[i2 - 2, Souradnice.Sloupec].Figurka == null)
+                    else if (radek - 2 >= 0 && !Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek - 2, Souradnice.Sloupec].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[i2, Souradnice.Sloupec]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek, Souradnice.Sloupec]));
                     }
-                    else if (Hra.PolickaHraciDesky[i2, Souradnice.Sloupec].Figurka != null) break;
+                    else if (Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null) break;
                 }
 
                 //svisle dolu
-                for (int i2 = Souradnice.Radek + 2; i2 <= 9; i2 += 2)
+                for (int radek = Souradnice.Radek + 2; radek <= 9; radek += 2)
                 {
-                    if (i2 + 2 <= 9 && Modra && Hra.PolickaHraciDesky[i2, Souradnice.Sloupec].Figurka != null && !Hra.PolickaHraciDesky[i2, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[i2 + 2, Souradnice.Sloupec].Figurka == null)
+                    if (radek + 2 <= 9 && Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && !Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek + 2, Souradnice.Sloupec].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[i2, Souradnice.Sloupec]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek, Souradnice.Sloupec]));
                     }
-                    else if (i2 + 2 <= 9 && !Modra && Hra.PolickaHraciDesky[i2, Souradnice.Sloupec].Figurka != null && Hra.PolickaHraciDesky[i2, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[i2 + 2, Souradnice.Sloupec].Figurka == null)
+                    else if (radek + 2 <= 9 && !Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek + 2, Souradnice.Sloupec].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[i2, Souradnice.Sloupec]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek, Souradnice.Sloupec]));
                     }
-                    else if (Hra.PolickaHraciDesky[i2, Souradnice.Sloupec].Figurka != null) break;
+                    else if (Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null) break;
                 }
 
                 //diagonálně doleva nahoru
-                for (int i2 = Souradnice.Sloupec - 1; i2 >= 0; i2--)
+                for (int sloupec = Souradnice.Sloupec - 1; sloupec >= 0; sloupec--)
                 {
                     i++;
-                    if (Souradnice.Radek - i >= 1 && i2 >= 1 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, i2].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek - i, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, i2 - 1].Figurka == null)
+                    if (Souradnice.Radek - i >= 1 && sloupec >= 1 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec - 1].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec]));
                     }
-                    else if (Souradnice.Radek - i >= 1 && i2 >= 1 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, i2].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek - i, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, i2 - 1].Figurka == null)
+                    else if (Souradnice.Radek - i >= 1 && sloupec >= 1 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec - 1].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec]));
                     }
-                    else if (Souradnice.Radek - i >= 0 && Hra.PolickaHraciDesky[Souradnice.Radek - i, i2].Figurka != null) break;
+                    else if (Souradnice.Radek - i >= 0 && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null) break;
                 }
                 i = 0;
                 //diagonálně doprava nahoru
-                for (int i2 = Souradnice.Sloupec + 1; i2 <= 9; i2++)
+                for (int sloupec = Souradnice.Sloupec + 1; sloupec <= 9; sloupec++)
                 {
                     i++;
-                    if (Souradnice.Radek - i >= 1 && i2 <= 8 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, i2].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek - i, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, i2 + 1].Figurka == null)
+                    if (Souradnice.Radek - i >= 1 && sloupec <= 8 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec + 1].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec]));
                     }
-                    else if (Souradnice.Radek - i >= 1 && i2 <= 8 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, i2].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek - i, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, i2 + 1].Figurka == null)
+                    else if (Souradnice.Radek - i >= 1 && sloupec <= 8 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec + 1].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec]));
                     }
-                    else if (Souradnice.Radek - i >= 0 && Hra.PolickaHraciDesky[Souradnice.Radek - i, i2].Figurka != null) break;
+                    else if (Souradnice.Radek - i >= 0 && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null) break;
                 }
                 i = 0;
                 //diagonálně doleva dolu
-                for (int i2 = Souradnice.Sloupec - 1; i2 >= 0; i2--)
+                for (int sloupec = Souradnice.Sloupec - 1; sloupec >= 0; sloupec--)
                 {
                     i++;
-                    if (Souradnice.Radek + i <= 8 && i2 >= 1 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, i2].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek + i, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, i2 - 1].Figurka == null)
+                    if (Souradnice.Radek + i <= 8 && sloupec >= 1 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec - 1].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec]));
                     }
-                    else if (Souradnice.Radek + i <= 8 && i2 >= 1 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, i2].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek + i, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, i2 - 1].Figurka == null)
+                    else if (Souradnice.Radek + i <= 8 && sloupec >= 1 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec - 1].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec]));
                     }
-                    else if (Souradnice.Radek + i <= 9 && Hra.PolickaHraciDesky[Souradnice.Radek + i, i2].Figurka != null) break;
+                    else if (Souradnice.Radek + i <= 9 && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null) break;
                 }
                 i = 0;
                 //diagonálně doprava dolu
-                for (int i2 = Souradnice.Sloupec + 1; i2 <= 9; i2++)
+                for (int sloupec = Souradnice.Sloupec + 1; sloupec <= 9; sloupec++)
                 {
                     i++;
-                    if (Souradnice.Radek + i <= 8 && i2 <= 8 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, i2].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek + i, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, i2 + 1].Figurka == null)
+                    if (Souradnice.Radek + i <= 8 && sloupec <= 8 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec + 1].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec]));
                     }
-                    else if (Souradnice.Radek + i <= 8 && i2 <= 8 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, i2].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek + i, i2].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, i2 + 1].Figurka == null)
+                    else if (Souradnice.Radek + i <= 8 && sloupec <= 8 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec + 1].Figurka == null)
                     {
-                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, i2]));
+                        mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec]));
                     }
-                    else if (Souradnice.Radek + i <= 9 && Hra.PolickaHraciDesky[Souradnice.Radek + i, i2].Figurka != null) break;
+                    else if (Souradnice.Radek + i <= 9 && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null) break;
                 }
                 i = 0;
             }
