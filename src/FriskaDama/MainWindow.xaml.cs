@@ -13,9 +13,9 @@ namespace FriskaDama
     public partial class MainWindow : Window
     {
         /// <summary>
-        /// Políčko, které je aktuálně označeno
+        /// Políčka, která jsou aktuálně označena
         /// </summary>
-        private List<Policko> oznacenePolicko;
+        private List<Policko> oznacenaPolicka;
 
         /// <summary>
         /// Hodnota určující, zda je hrací figurky první barvy ovládá hráč.
@@ -111,11 +111,11 @@ namespace FriskaDama
                         {
                             if (Hra.ModraNaTahu == Hra.PolickaHraciDesky[((Souradnice)tlacitko.Tag).Radek, ((Souradnice)tlacitko.Tag).Sloupec].Figurka.Modra)
                             {
-                                oznacenePolicko = new List<Policko>();
-                                oznacenePolicko.Add(Hra.PolickaHraciDesky[((Souradnice)tlacitko.Tag).Radek, ((Souradnice)tlacitko.Tag).Sloupec]);
+                                oznacenaPolicka = new List<Policko>();
+                                oznacenaPolicka.Add(Hra.PolickaHraciDesky[((Souradnice)tlacitko.Tag).Radek, ((Souradnice)tlacitko.Tag).Sloupec]);
                                 //získá možné tahy pro danou figurku a pomocí LINQ z nich extrahuje množinu možných cílových pozic
-                                oznacenePolicko.InsertRange(1, Hra.PolickaHraciDesky[((Souradnice)tlacitko.Tag).Radek, ((Souradnice)tlacitko.Tag).Sloupec].Figurka.MozneTahy().Select(x => x.BudouciPolicko));
-                                foreach (var item in oznacenePolicko)
+                                oznacenaPolicka.InsertRange(1, Hra.PolickaHraciDesky[((Souradnice)tlacitko.Tag).Radek, ((Souradnice)tlacitko.Tag).Sloupec].Figurka.MozneTahy().Select(x => x.BudouciPolicko));
+                                foreach (var item in oznacenaPolicka)
                                 {
                                     item.Oznacit();
                                 }
@@ -128,13 +128,13 @@ namespace FriskaDama
                         bool pocitacHraje = false;
                         // pokud je políčko označeno, tak provedeme akci vedoucí k odznačení a kliknul-li jsme na políčko,
                         // na kterou je figurka díky tahům pohybu validních, tak jí tam přemístíme a ukončíme kolo hráče
-                        foreach (var item in oznacenePolicko)
+                        foreach (var item in oznacenaPolicka)
                         {
                             if (Hra.PolickaHraciDesky[((Souradnice)tlacitko.Tag).Radek, ((Souradnice)tlacitko.Tag).Sloupec] == item)
                             {
-                                if (item != oznacenePolicko[0])
+                                if (item != oznacenaPolicka[0])
                                 {
-                                    Hra.PresunFigurky(new Tah(oznacenePolicko[0], item));
+                                    Hra.PresunFigurky(new Tah(oznacenaPolicka[0], item));
                                     pocitacHraje = true;
                                 }
                             }
