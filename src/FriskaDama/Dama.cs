@@ -29,10 +29,12 @@ namespace FriskaDama
                 else if (sloupec - 2 >= 0 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec - 2].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec - 2]));
+                    break;
                 }
                 else if (sloupec - 2 >= 0 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec - 2].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec - 2]));
+                    break;
                 }
                 else break;
             }
@@ -47,10 +49,12 @@ namespace FriskaDama
                 else if (sloupec + 2 <= 9 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec + 2].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec + 2]));
+                    break;
                 }
                 else if (sloupec + 2 <= 9 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec + 2].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec + 2]));
+                    break;
                 }
                 else break;
             }
@@ -65,10 +69,12 @@ namespace FriskaDama
                 else if (radek - 2 >= 0 && Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && !Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek - 2, Souradnice.Sloupec].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek - 2, Souradnice.Sloupec]));
+                    break;
                 }
                 else if (radek - 2 >= 0 && !Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek - 2, Souradnice.Sloupec].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek - 2, Souradnice.Sloupec]));
+                    break;
                 }
                 else break;
             }
@@ -83,10 +89,12 @@ namespace FriskaDama
                 else if (radek + 2 <= 9 && Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && !Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek + 2, Souradnice.Sloupec].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek + 2, Souradnice.Sloupec]));
+                    break;
                 }
                 else if (radek + 2 <= 9 && !Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek + 2, Souradnice.Sloupec].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek + 2, Souradnice.Sloupec]));
+                    break;
                 }
                 else break;
             }
@@ -102,10 +110,12 @@ namespace FriskaDama
                 else if (Souradnice.Radek - i - 1 >= 0 && sloupec - 1 >= 0 && Souradnice.Sloupec >= 2 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec - 1].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec - 1]));
+                    break;
                 }
                 else if (Souradnice.Radek - i - 1 >= 0 && sloupec - 1 >= 0 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec - 1].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec - 1]));
+                    break;
                 }
                 else break;
             }
@@ -121,10 +131,12 @@ namespace FriskaDama
                 else if (Souradnice.Radek - i - 1 >= 0 && sloupec + 1 <= 9 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec + 1].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec + 1]));
+                    break;
                 }
                 else if (Souradnice.Radek - i - 1 >= 0 && sloupec + 1 <= 9 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec + 1].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec + 1]));
+                    break;
                 }
                 else break;
             }
@@ -140,10 +152,12 @@ namespace FriskaDama
                 else if (Souradnice.Radek + i + 1 <= 9 && sloupec - 1 >= 0 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec - 1].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec - 1]));
+                    break;
                 }
                 else if (Souradnice.Radek + i + 1 <= 9 && sloupec - 1 >= 0 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec - 1].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec - 1]));
+                    break;
                 }
                 else break;
             }
@@ -159,10 +173,12 @@ namespace FriskaDama
                 else if (Souradnice.Radek + i + 1 <= 9 && sloupec + 1 <= 9 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec + 1].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec + 1]));
+                    break;
                 }
                 else if (Souradnice.Radek + i + 1 <= 9 && sloupec + 1 <= 9 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec + 1].Figurka == null)
                 {
                     mozneTahy.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec + 1]));
+                    break;
                 }
                 else break;
             }
