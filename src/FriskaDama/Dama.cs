@@ -196,10 +196,12 @@ namespace FriskaDama
                     if (sloupec - 2 >= 0 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec - 2].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec]));
+                        break;
                     }
                     else if (sloupec - 2 >= 0 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec - 2].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec]));
+                        break;
                     }
                     else if (Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null) break;
                 }
@@ -210,10 +212,12 @@ namespace FriskaDama
                     if (sloupec + 2 <= 9 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec + 2].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec]));
+                        break;
                     }
                     else if (sloupec + 2 <= 9 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek, sloupec + 2].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek, sloupec]));
+                        break;
                     }
                     else if (Hra.PolickaHraciDesky[Souradnice.Radek, sloupec].Figurka != null) break;
                 }
@@ -224,10 +228,12 @@ namespace FriskaDama
                     if (radek - 2 >= 0 && Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && !Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek - 2, Souradnice.Sloupec].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek, Souradnice.Sloupec]));
+                        break;
                     }
                     else if (radek - 2 >= 0 && !Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek - 2, Souradnice.Sloupec].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek, Souradnice.Sloupec]));
+                        break;
                     }
                     else if (Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null) break;
                 }
@@ -238,10 +244,12 @@ namespace FriskaDama
                     if (radek + 2 <= 9 && Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && !Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek + 2, Souradnice.Sloupec].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek, Souradnice.Sloupec]));
+                        break;
                     }
                     else if (radek + 2 <= 9 && !Modra && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null && Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka.Modra && Hra.PolickaHraciDesky[radek + 2, Souradnice.Sloupec].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[radek, Souradnice.Sloupec]));
+                        break;
                     }
                     else if (Hra.PolickaHraciDesky[radek, Souradnice.Sloupec].Figurka != null) break;
                 }
@@ -253,10 +261,12 @@ namespace FriskaDama
                     if (Souradnice.Radek - i >= 1 && sloupec >= 1 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec - 1].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec]));
+                        break;
                     }
                     else if (Souradnice.Radek - i >= 1 && sloupec >= 1 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec - 1].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec]));
+                        break;
                     }
                     else if (Souradnice.Radek - i >= 0 && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null) break;
                 }
@@ -268,10 +278,12 @@ namespace FriskaDama
                     if (Souradnice.Radek - i >= 1 && sloupec <= 8 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec + 1].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec]));
+                        break;
                     }
                     else if (Souradnice.Radek - i >= 1 && sloupec <= 8 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek - i - 1, sloupec + 1].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec]));
+                        break;
                     }
                     else if (Souradnice.Radek - i >= 0 && Hra.PolickaHraciDesky[Souradnice.Radek - i, sloupec].Figurka != null) break;
                 }
@@ -283,10 +295,12 @@ namespace FriskaDama
                     if (Souradnice.Radek + i <= 8 && sloupec >= 1 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec - 1].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec]));
+                        break;
                     }
                     else if (Souradnice.Radek + i <= 8 && sloupec >= 1 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec - 1].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec]));
+                        break;
                     }
                     else if (Souradnice.Radek + i <= 9 && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null) break;
                 }
@@ -298,10 +312,12 @@ namespace FriskaDama
                     if (Souradnice.Radek + i <= 8 && sloupec <= 8 && Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && !Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec + 1].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec]));
+                        break;
                     }
                     else if (Souradnice.Radek + i <= 8 && sloupec <= 8 && !Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka.Modra && Hra.PolickaHraciDesky[Souradnice.Radek + i + 1, sloupec + 1].Figurka == null)
                     {
                         mozneUtoky.Add(new Tah(Hra.PolickaHraciDesky[Souradnice.Radek, Souradnice.Sloupec], Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec]));
+                        break;
                     }
                     else if (Souradnice.Radek + i <= 9 && Hra.PolickaHraciDesky[Souradnice.Radek + i, sloupec].Figurka != null) break;
                 }
